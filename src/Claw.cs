@@ -1,0 +1,79 @@
+using UnityEngine;
+using UnityEngine.SocialPlatforms.Impl;
+
+public class Claw : MonoBehaviour
+        {
+
+    GameObject Gm2;
+    GameManager Gm3;
+    LineRenderer lineRenderer;
+    GameObject Gm4 ;
+    public float x=1;
+    private Vector2 Test = new Vector2(0, 0);
+    // Use this for initialization
+    void Start () {
+        if ((Gm2 = GameObject.Find("GM")) != null)
+        {
+            Gm3 = Gm2.GetComponent<GameManager>();
+            // Integer division: each 30 Claw upgrades add 1 to the speed factor, e.g. Claw 45
+            // gives x = 2.
+            x += Gm3.Claw / 30;
+        }
+        
+
+        lineRenderer = GetComponent<LineRenderer>();
+
+        //To detect touchs on this object
+        if (Input.touchCount == 1)
+        {
+            Vector3 touchPos = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+            Test = new Vector2(touchPos.x, touchPos.y);
+            if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(Test))
+            {
+                
+            }
+        }
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+
+        Vector3 ClawPosition = this.gameObject.transform.position;
+        if (ClawPosition.x > 6)
+        {
+            Destroy(this.gameObject);
+        }
+
+        // The tether needs potB; without it the claw destroys itself.
+        if ((Gm4 = GameObject.Find("potB")) != null)
+        {
+            lineRenderer.SetPosition(0, this.gameObject.transform.position);
+            lineRenderer.SetPosition(1, Gm4.transform.position);
+        }
+        else
+        {
+            Destroy(this.gameObject);
+        }
+        Fire();
+	}
+
+    private void Fire()
+    {
+        if (Input.touchCount == 1)
+        {
+            Vector3 touchPos = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+            Test = new Vector2(touchPos.x, touchPos.y);
+            if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(Test))
+            {
+            }
+            // Moves toward the touch at 2.8 * x units per second, scaled by deltaTime so frame
+            // rate does not change speed.
+            this.transform.position = Vector2.MoveTowards(this.gameObject.transform.position, Test, 2.8f * x *Time.deltaTime); //just move.
+        }
+
+
+
+    }
+
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class LoadingScreen : MonoBehaviour {
+
+    // Use this for initialization
+    void Start () {
+        // Loads the scene at build index 2 as soon as this starts.
+        Application.LoadLevel(2);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}

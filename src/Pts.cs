@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Pts : MonoBehaviour {
+
+    int Flag;
+    Text Tx;
+    GameManager Gm2;
+    GameObject Gms;
+	// Use this for initialization
+	void Start () {
+        Tx = GetComponent<Text>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        
+        // Flag makes the round's score bank into PlayerPrefs only once; it stays 0 while Score is
+        // 0, so a zero-score round adds nothing.
+        if (Flag == 0)
+        {
+            if ((Gms = GameObject.Find("GM")) != null)
+            {
+                Gm2 = Gms.GetComponent<GameManager>();
+                if (Gm2.Score != 0)
+                {
+                    Flag++;
+                    PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score") + Gm2.Score);
+                    if (Gm2.Score > PlayerPrefs.GetInt("HighScore"))
+                    {
+                        PlayerPrefs.SetInt("HighScore", Gm2.Score);
+                    }
+                }
+            }
+        }
+        Tx.text = "Points Total: " + PlayerPrefs.GetInt("Score");
+
+	}
+}

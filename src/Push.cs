@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Push : MonoBehaviour
+{
+	
+	void Start ()
+	{
+		
+	}
+	
+	void Update ()
+	{
+		
+	}
+}
