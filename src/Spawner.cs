@@ -24,6 +24,7 @@ public class Spawner : MonoBehaviour {
         if ((Gm2 = GameObject.Find("GM")) != null)
         {
             Gm3 = Gm2.GetComponent<GameManager>();
+            CalledRareOff = Gm3.Ore;
             // Integer division: Speed rises by 1 per 100 elapsed seconds, e.g. 150 elapsed gives
             // 1.
             Speed = (Gm3.ETime + 60 - Gm3.TimeLeft) / 100;
@@ -44,6 +45,8 @@ public class Spawner : MonoBehaviour {
 
 
             // Range(0, 100) yields 0-99, so a rare rock has a 19% chance while CalledRareOff is 0.
+            // Update sets it to the Ore level, 1% more a level: from 81 every rock is rare, but the
+            // first, which is rolled in Start before any Update.
             if (Random.Range(0, 100) > 80-CalledRareOff)
             {
                 int y = 0;

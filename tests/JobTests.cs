@@ -106,6 +106,23 @@ public class JobTests
     }
 
     [Fact]
+    public void OreRaisesTheRareShare()
+    {
+        foreach (int ore in new[] { 0, 81 })
+        {
+            PlayerPrefs.SetInt("Ore", ore);
+            Load(1);
+            Object.Destroy(Find("potB"));
+            Find("Spawner").GetComponent<Spawner>().spawnWait = 0;
+            Run(300);
+            var rocks = Rocks().Skip(1).ToList();
+            int common = rocks.Count(o => o.name == "Value1(Clone)");
+            if (ore == 0) Assert.InRange(common, rocks.Count * 6 / 10, rocks.Count);
+            else Assert.Equal(0, common);
+        }
+    }
+
+    [Fact]
     public void RocksLaunchLeftHarderLaterAndGoPastSeven()
     {
         var rock = QuietRound().Value1;
