@@ -90,7 +90,7 @@ public static class Scenes
         int[] prices = { 1, 2, 3, 5, 10 };
         for (int i = 0; i < prices.Length; i++)
             Label("Value" + i, i, -1).AddComponent<Values>().VSet = prices[i];
-        Label("Points", 0, 3).AddComponent<global::Points>();
+        Label("Points", 0, 3).AddComponent<Points>();
     }
 
     static GameObject Label(string name, float x, float y)

@@ -46,12 +46,10 @@ namespace UnityEngine
             frame++;
             now = frame * (double)Time.deltaTime;
             Input.Next();
-            foreach (var o in objects.ToArray())
-                foreach (var b in o.components.OfType<MonoBehaviour>().ToArray())
-                    if (o.activeSelf && !b.started) { b.started = true; Call(b, "Start"); }
-            foreach (var o in objects.ToArray())
-                foreach (var b in o.components.OfType<MonoBehaviour>().ToArray())
-                    if (o.activeSelf && b.started) Call(b, "Update");
+            foreach (var b in Behaviours())
+                if (!b.started) { b.started = true; Call(b, "Start"); }
+            foreach (var b in Behaviours())
+                if (b.started) Call(b, "Update");
             foreach (var r in routines.ToArray())
                 if (r.due < now + 0.01 && r.frame < frame && r.owner.gameObject.activeSelf)
                 {
@@ -73,6 +71,14 @@ namespace UnityEngine
                 level = -1;
                 Scenes[i]();
             }
+        }
+
+        // The scripts of the frame's objects, each while its object is active when its turn comes.
+        static IEnumerable<MonoBehaviour> Behaviours()
+        {
+            foreach (var o in objects.ToArray())
+                foreach (var b in o.components.OfType<MonoBehaviour>().ToArray())
+                    if (o.activeSelf) yield return b;
         }
 
         internal static void InvokeRepeating(MonoBehaviour owner, string method, float time, float rate)
