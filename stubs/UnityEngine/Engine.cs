@@ -50,6 +50,7 @@ namespace UnityEngine
                 if (!b.started) { b.started = true; Call(b, "Start"); }
             foreach (var b in Behaviours())
                 if (b.started) Call(b, "Update");
+            // Invokes and coroutines that fall due within half a frame of now run.
             foreach (var r in routines.ToArray())
                 if (r.due < now + 0.01 && r.frame < frame && r.owner.gameObject.activeSelf)
                 {
