@@ -10,7 +10,7 @@ public class Line : MonoBehaviour
 	/// Both band ends are moved here together, giving a zero-length line that hides the band while
 	/// Flag is 0.
 	/// </summary>
-	Vector3 Dummy = new Vector3 ((float)5, (float)5, (float)0);
+	Vector3 Dummy = new Vector3 (5, 5, 0);
 	// グローバル変数
 
 	void Start ()
