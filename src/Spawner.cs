@@ -49,20 +49,18 @@ public class Spawner : MonoBehaviour {
             // first, which is rolled in Start before any Update.
             if (Random.Range(0, 100) > 80-CalledRareOff)
             {
-                int y = 0;
-                // z and y hold the same roll, 0-199: 196-199 diamond (2%), 135-195 Btc, 80-134
-                // gold, below 80 teal.
-                int z = y = Random.Range(0, 200);
+                // One roll, 0-199: 196-199 diamond (2%), 135-195 Btc, 80-134 gold, below 80 teal.
+                int Roll = Random.Range(0, 200);
                 
-                if(z >= 196) //Diomand
+                if(Roll >= 196) //Diomand
                 {
                     Instantiate(Diomand, spawnPosition, spawnRotation); // spawn rock at a random height
                 }
-                else if (y >= 135)//Btc
+                else if (Roll >= 135)//Btc
                 {
                     Instantiate(Btc, spawnPosition, spawnRotation); // spawn rock at a random height
                 }
-                else if (y >= 80)//Gold
+                else if (Roll >= 80)//Gold
                 {
                     Instantiate(RockGold, spawnPosition, spawnRotation); // spawn rock at a random height
                 }
