@@ -29,9 +29,9 @@ public class AstroidBehavior : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
-        Vector3 ClawPosition = this.gameObject.transform.position;
+        Vector3 RockPosition = this.gameObject.transform.position;
         // Past x -7 the rock is gone from play.
-        if (ClawPosition.x < -7)
+        if (RockPosition.x < -7)
         {
             Destroy(this.gameObject);
         }
