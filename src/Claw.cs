@@ -9,7 +9,7 @@ public class Claw : MonoBehaviour
     LineRenderer lineRenderer;
     GameObject Gm4 ;
     public float x=1;
-    private Vector2 Test = new Vector2(0, 0);
+    private Vector2 TouchPoint = new Vector2(0, 0);
     // Use this for initialization
     void Start () {
         if ((Gm2 = GameObject.Find("GM")) != null)
@@ -27,8 +27,8 @@ public class Claw : MonoBehaviour
         if (Input.touchCount == 1)
         {
             Vector3 touchPos = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
-            Test = new Vector2(touchPos.x, touchPos.y);
-            if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(Test))
+            TouchPoint = new Vector2(touchPos.x, touchPos.y);
+            if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(TouchPoint))
             {
                 
             }
@@ -63,13 +63,13 @@ public class Claw : MonoBehaviour
         if (Input.touchCount == 1)
         {
             Vector3 touchPos = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
-            Test = new Vector2(touchPos.x, touchPos.y);
-            if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(Test))
+            TouchPoint = new Vector2(touchPos.x, touchPos.y);
+            if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(TouchPoint))
             {
             }
             // Moves toward the touch at 2.8 * x units per second, scaled by deltaTime so frame
             // rate does not change speed.
-            this.transform.position = Vector2.MoveTowards(this.gameObject.transform.position, Test, 2.8f * x *Time.deltaTime); //just move.
+            this.transform.position = Vector2.MoveTowards(this.gameObject.transform.position, TouchPoint, 2.8f * x *Time.deltaTime); //just move.
         }
 
 

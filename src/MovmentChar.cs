@@ -59,8 +59,8 @@ public class MovmentChar : MonoBehaviour
         if (Input.touchCount == 1)
         {
             Vector3 touchPos = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
-            Vector2 Test = new Vector2(touchPos.x, touchPos.y);
-            if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(Test))
+            Vector2 TouchPoint = new Vector2(touchPos.x, touchPos.y);
+            if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(TouchPoint))
             {
                 
             }
