@@ -21,7 +21,7 @@ public class Line : MonoBehaviour
 	void Update ()
 	{
 		LineD ();
-		Andd ();
+		TouchCheck ();
 	}
 
 	public void LineD ()
@@ -36,7 +36,7 @@ public class Line : MonoBehaviour
 	}
 
 	// 指の判定。指がここに触れたかどうかみる
-	void Andd ()
+	void TouchCheck ()
 	{
 		int ThumbsUp = 0;
 		if (Input.touchCount == 1) {
