@@ -5,21 +5,21 @@ public class AstroidBehavior : MonoBehaviour
     public float y;
     public float x=-80;
     public int Price;
-    GameObject Gm2;
-    GameManager Gm3;
+    GameObject GmObject;
+    GameManager Gm;
     // Use this for initialization
     void Start () {
         
-        if ((Gm2 = GameObject.Find("GM")) != null)
+        if ((GmObject = GameObject.Find("GM")) != null)
         {
-            Gm3 = Gm2.GetComponent<GameManager>();
+            Gm = GmObject.GetComponent<GameManager>();
             // Elapsed seconds are ETime + 60 - TimeLeft; e.g. ETime 2 and TimeLeft 50 give 12, so
             // x becomes -92 and later rocks launch harder to the left.
-            x += -(Gm3.ETime + 60 - Gm3.TimeLeft);
+            x += -(Gm.ETime + 60 - Gm.TimeLeft);
             // Zero-price rocks get no Points upgrade bonus.
             if (Price > 0)
             {
-                Price += Gm3.Points;
+                Price += Gm.Points;
             }
         }
         Vector2 LaunchVelocity = new Vector2(x, y);
@@ -43,10 +43,10 @@ public class AstroidBehavior : MonoBehaviour
         if (other.gameObject.name == "Claw(Clone)")
         {
             Destroy(other.gameObject); 
-            if ((Gm2 = GameObject.Find("GM")) != null)
+            if ((GmObject = GameObject.Find("GM")) != null)
             {
-                Gm3 = Gm2.GetComponent<GameManager>();
-                Gm3.Score = Gm3.Score + Price;
+                Gm = GmObject.GetComponent<GameManager>();
+                Gm.Score = Gm.Score + Price;
             }
             Destroy(this.gameObject);
         }

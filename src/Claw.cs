@@ -4,20 +4,20 @@ using UnityEngine.SocialPlatforms.Impl;
 public class Claw : MonoBehaviour
         {
 
-    GameObject Gm2;
-    GameManager Gm3;
+    GameObject GmObject;
+    GameManager Gm;
     LineRenderer lineRenderer;
-    GameObject Gm4 ;
+    GameObject Pot ;
     public float x=1;
     private Vector2 TouchPoint = new Vector2(0, 0);
     // Use this for initialization
     void Start () {
-        if ((Gm2 = GameObject.Find("GM")) != null)
+        if ((GmObject = GameObject.Find("GM")) != null)
         {
-            Gm3 = Gm2.GetComponent<GameManager>();
+            Gm = GmObject.GetComponent<GameManager>();
             // Integer division: each 30 Claw upgrades add 1 to the speed factor, e.g. Claw 45
             // gives x = 2.
-            x += Gm3.Claw / 30;
+            x += Gm.Claw / 30;
         }
         
 
@@ -46,10 +46,10 @@ public class Claw : MonoBehaviour
         }
 
         // The tether needs potB; without it the claw destroys itself.
-        if ((Gm4 = GameObject.Find("potB")) != null)
+        if ((Pot = GameObject.Find("potB")) != null)
         {
             lineRenderer.SetPosition(0, this.gameObject.transform.position);
-            lineRenderer.SetPosition(1, Gm4.transform.position);
+            lineRenderer.SetPosition(1, Pot.transform.position);
         }
         else
         {

@@ -5,8 +5,8 @@ public class MovmentChar : MonoBehaviour
         {
     public float y = 80;
     int z;
-    GameObject Gm2;
-    GameManager Gm3;
+    GameObject GmObject;
+    GameManager Gm;
     public GameObject Claws;
     public Transform ClawT;
 
@@ -44,10 +44,10 @@ public class MovmentChar : MonoBehaviour
 
     private void Timeout()
     {
-        if ((Gm2 = GameObject.Find("GM")) != null)
+        if ((GmObject = GameObject.Find("GM")) != null)
         {
-            Gm3 = Gm2.GetComponent<GameManager>();
-            if (Gm3.TimeLeft <= 0)
+            Gm = GmObject.GetComponent<GameManager>();
+            if (Gm.TimeLeft <= 0)
             {
                 Destroy(this.gameObject);
             }

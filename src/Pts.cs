@@ -5,8 +5,8 @@ public class Pts : MonoBehaviour {
 
     int Flag;
     Text Tx;
-    GameManager Gm2;
-    GameObject Gms;
+    GameManager Gm;
+    GameObject GmObject;
 	// Use this for initialization
 	void Start () {
         Tx = GetComponent<Text>();
@@ -19,16 +19,16 @@ public class Pts : MonoBehaviour {
         // 0, so a zero-score round adds nothing.
         if (Flag == 0)
         {
-            if ((Gms = GameObject.Find("GM")) != null)
+            if ((GmObject = GameObject.Find("GM")) != null)
             {
-                Gm2 = Gms.GetComponent<GameManager>();
-                if (Gm2.Score != 0)
+                Gm = GmObject.GetComponent<GameManager>();
+                if (Gm.Score != 0)
                 {
                     Flag++;
-                    PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score") + Gm2.Score);
-                    if (Gm2.Score > PlayerPrefs.GetInt("HighScore"))
+                    PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score") + Gm.Score);
+                    if (Gm.Score > PlayerPrefs.GetInt("HighScore"))
                     {
-                        PlayerPrefs.SetInt("HighScore", Gm2.Score);
+                        PlayerPrefs.SetInt("HighScore", Gm.Score);
                     }
                 }
             }

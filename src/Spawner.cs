@@ -12,8 +12,8 @@ public class Spawner : MonoBehaviour {
     public GameObject Diomand;
     float Speed;
     int CalledRareOff;
-    GameObject Gm2;
-    GameManager Gm3;
+    GameObject GmObject;
+    GameManager Gm;
     // Use this for initialization
     void Start () {
         
@@ -21,13 +21,13 @@ public class Spawner : MonoBehaviour {
 	}
     void Update()
     {
-        if ((Gm2 = GameObject.Find("GM")) != null)
+        if ((GmObject = GameObject.Find("GM")) != null)
         {
-            Gm3 = Gm2.GetComponent<GameManager>();
-            CalledRareOff = Gm3.Ore;
+            Gm = GmObject.GetComponent<GameManager>();
+            CalledRareOff = Gm.Ore;
             // Integer division: Speed rises by 1 per 100 elapsed seconds, e.g. 150 elapsed gives
             // 1.
-            Speed = (Gm3.ETime + 60 - Gm3.TimeLeft) / 100;
+            Speed = (Gm.ETime + 60 - Gm.TimeLeft) / 100;
             // Capped so spawnWait - Speed never drops below zero.
             if (Speed >= spawnWait)
             {

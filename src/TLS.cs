@@ -4,8 +4,8 @@ using UnityEngine.UI;
 public class TLS : MonoBehaviour {
 
     Text Tx;
-    GameManager Gm2;
-    GameObject Gms;
+    GameManager Gm;
+    GameObject GmObject;
     int TimeLeft,Score;
     public int x;
 	// Use this for initialization
@@ -16,11 +16,11 @@ public class TLS : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        if ((Gms = GameObject.Find("GM")) != null)
+        if ((GmObject = GameObject.Find("GM")) != null)
         {
-            Gm2 = Gms.GetComponent<GameManager>();
-            TimeLeft = Gm2.TimeLeft;
-            Score = Gm2.Score;
+            Gm = GmObject.GetComponent<GameManager>();
+            TimeLeft = Gm.TimeLeft;
+            Score = Gm.Score;
         }
 
 
