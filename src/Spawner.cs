@@ -11,7 +11,7 @@ public class Spawner : MonoBehaviour {
     public GameObject Btc;
     public GameObject Diomand;
     float Speed;
-    int CalledRareOff;
+    int RareBonus;
     GameObject GmObject;
     GameManager Gm;
     // Use this for initialization
@@ -24,7 +24,7 @@ public class Spawner : MonoBehaviour {
         if ((GmObject = GameObject.Find("GM")) != null)
         {
             Gm = GmObject.GetComponent<GameManager>();
-            CalledRareOff = Gm.Ore;
+            RareBonus = Gm.Ore;
             // Integer division: Speed rises by 1 per 100 elapsed seconds, e.g. 150 elapsed gives
             // 1.
             Speed = (Gm.ETime + 60 - Gm.TimeLeft) / 100;
@@ -44,10 +44,10 @@ public class Spawner : MonoBehaviour {
             Quaternion spawnRotation = Quaternion.identity;
 
 
-            // Range(0, 100) yields 0-99, so a rare rock has a 19% chance while CalledRareOff is 0.
+            // Range(0, 100) yields 0-99, so a rare rock has a 19% chance while RareBonus is 0.
             // Update sets it to the Ore level, 1% more a level: from 81 every rock is rare, but the
             // first, which is rolled in Start before any Update.
-            if (Random.Range(0, 100) > 80-CalledRareOff)
+            if (Random.Range(0, 100) > 80-RareBonus)
             {
                 // One roll, 0-199: 196-199 diamond (2%), 135-195 Btc, 80-134 gold, below 80 teal.
                 int Roll = Random.Range(0, 200);
