@@ -39,27 +39,27 @@ public class PriceItems : MonoBehaviour {
         int Skill = PlayerPrefs.GetInt("ETime");
         
         // Mirrors ButtonPr's cost, base plus level squared; change both together.
-        Tx.text = "" + ((1) + (Skill*Skill));
+        Tx.text = "" + (1 + Skill*Skill);
 	}
 
     void Ore()
     {
         int Skill = PlayerPrefs.GetInt("Ore");
 
-        Tx.text = "" + ((2) + (Skill*Skill));
+        Tx.text = "" + (2 + Skill*Skill);
     }
 
     void Claw()
     {
         int Skill = PlayerPrefs.GetInt("Claw");
 
-        Tx.text = "" + ((3) + (Skill*Skill));
+        Tx.text = "" + (3 + Skill*Skill);
     }
 
     void Points()
     {
         int Skill = PlayerPrefs.GetInt("Points");
 
-        Tx.text = "" + ((4) + (Skill*Skill));
+        Tx.text = "" + (4 + Skill*Skill);
     }
 }

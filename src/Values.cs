@@ -18,7 +18,7 @@ public class Values : MonoBehaviour {
         int ValuePoints = PlayerPrefs.GetInt("Points");
 
         // Shows VSet plus the Points upgrade level, e.g. VSet 5 at level 2 shows 7.
-        Tx.text = "" + ((VSet) + (ValuePoints));
+        Tx.text = "" + (VSet + ValuePoints);
         
     }
 
