@@ -15,7 +15,7 @@ public class AstroidBehavior : MonoBehaviour
             Gm = GmObject.GetComponent<GameManager>();
             // Elapsed seconds are ETime + 60 - TimeLeft; e.g. ETime 2 and TimeLeft 50 give 12, so
             // x becomes -92 and later rocks launch harder to the left.
-            x += -(Gm.ETime + 60 - Gm.TimeLeft);
+            x -= Gm.ETime + 60 - Gm.TimeLeft;
             // Zero-price rocks get no Points upgrade bonus.
             if (Price > 0)
             {
