@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Exit : MonoBehaviour {
 
-        GameObject Des;
+        GameObject Pot;
 
     /// <summary>
     /// Removing potB ends the round, because GameManager raises Flag1 once it is gone.
@@ -10,9 +10,9 @@ public class Exit : MonoBehaviour {
     public void Dest()
     {
 
-        if ((Des = GameObject.Find("potB")) != null)
+        if ((Pot = GameObject.Find("potB")) != null)
         {
-            Destroy(Des);
+            Destroy(Pot);
         }
     }
 }
